@@ -46,7 +46,7 @@ namespace FK542PETStandIn {
         }
 
         EnrollRecord Record(int machine, int enroll, int backup) {
-            EnrollRecord record = At(machine)?.Users.Find(u => u.EnrollNumber == enroll && u.BackupNumber == backup);
+            EnrollRecord record = At(machine)?.Find(enroll, backup);
             if (record == null && lastError == Success)
                 lastError = NotFound;
             return record;
@@ -100,8 +100,9 @@ namespace FK542PETStandIn {
             $"{r.EnrollNumber} {r.EMachineNumber} {r.BackupNumber} {r.Privilege} {r.Password} {(r.Enabled ? 1 : 0)} {string.Join(",", (int[])r.Data)}";
 
         static EnrollRecord Parse(string line) {
-            int[] f = line.Split(' ').Take(6).Select(int.Parse).ToArray();
-            string data = line.Split(' ')[6];
+            string[] fields = line.Split(' ');
+            int[] f = fields.Take(6).Select(int.Parse).ToArray();
+            string data = fields[6];
             return new EnrollRecord {
                 EnrollNumber = f[0], EMachineNumber = f[1], BackupNumber = f[2], Privilege = f[3], Password = f[4], Enabled = f[5] != 0,
                 Data = data.Length == 0 ? new int[0] : data.Split(',').Select(int.Parse).ToArray() };
@@ -191,7 +192,7 @@ namespace FK542PETStandIn {
                 return false;
             if (backup < 0 || backup >= Terminal.BackupNumbers)
                 return Fail(BadArgument);
-            EnrollRecord record = terminal.Users.Find(u => u.EnrollNumber == enroll && u.BackupNumber == backup);
+            EnrollRecord record = terminal.Find(enroll, backup);
             if (record == null)
                 terminal.Users.Add(record = new EnrollRecord { EnrollNumber = enroll, BackupNumber = backup });
             record.EMachineNumber = eMachine; record.Privilege = privilege; record.Data = data; record.Password = password;

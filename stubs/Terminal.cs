@@ -69,6 +69,9 @@ namespace FK542PETStandIn {
 
         public string SerialNumber => "SN" + MachineNumber.ToString("D8");
 
+        public EnrollRecord Find(int enrollNumber, int backupNumber) =>
+            Users.Find(u => u.EnrollNumber == enrollNumber && u.BackupNumber == backupNumber);
+
         public bool Holds(int enrollNumber) => Users.Any(u => u.EnrollNumber == enrollNumber);
 
         public int? Status(int status) {
