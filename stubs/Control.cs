@@ -248,6 +248,7 @@ namespace FK542PETStandIn {
         public bool ClearKeeperData(int machine) => Do(machine, t => {
             t.Users.Clear();
             t.Names.Clear();
+            t.UserNews.Clear();
             t.GeneralLogs.Clear();
             t.SuperLogs.Clear();
         });
