@@ -84,10 +84,10 @@ namespace FK542PETLib {
     /// </summary>
     [
         System.Runtime.InteropServices.ComImport,
-        System.Runtime.InteropServices.TypeLibType(((short)(34))),
+        System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl),
         System.Runtime.InteropServices.ComSourceInterfacesAttribute("FK542PETLib._DFK542PETEvents\0\0"),
         System.Runtime.InteropServices.GuidAttribute("828C0852-987F-4030-9EEC-0122834E0B0B"),
-        System.Runtime.InteropServices.ClassInterface(((short)(0)))
+        System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)
     ]
     public class FK542PETClass : _DFK542PET, FK542PET, _DFK542PETEvents_Event {
         

@@ -3,14 +3,14 @@ namespace FK542PETLib {
     
     
     /// <summary>
-    /// Dispatch-only COM interface (InterfaceType 2 is InterfaceIsIDispatch): every call is
+    /// Dispatch-only COM interface (InterfaceIsIDispatch): every call is
     /// late-bound by the DispId on each member, so a member's DispId, not its position or name,
     /// decides which control method runs. Changing a DispId silently calls a different method.
     /// </summary>
     [
         System.Runtime.InteropServices.ComImport,
-        System.Runtime.InteropServices.InterfaceTypeAttribute((short)2),
-        System.Runtime.InteropServices.TypeLibTypeAttribute((short)4112),
+        System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch),
+        System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable),
         System.Runtime.InteropServices.GuidAttribute("7C4EBD74-4AC6-4C4A-A880-3D455AD4436C")
     ]
     public interface _DFK542PET {

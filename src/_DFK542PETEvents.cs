@@ -7,8 +7,8 @@ namespace FK542PETLib {
     /// </summary>
     [
         System.Runtime.InteropServices.ComImport,
-        System.Runtime.InteropServices.InterfaceTypeAttribute((short)2),
-        System.Runtime.InteropServices.TypeLibTypeAttribute((short)4096),
+        System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch),
+        System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable),
         System.Runtime.InteropServices.GuidAttribute("0002E3E5-10D8-4A53-A572-C53F494E0E2B")
     ]
     public interface _DFK542PETEvents {
@@ -19,7 +19,7 @@ namespace FK542PETLib {
     /// </summary>
     [
         System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DFK542PETEvents), typeof(_DFK542PETEvents_EventProvider)),
-        System.Runtime.InteropServices.TypeLibTypeAttribute((short)16),
+        System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden),
         System.Runtime.InteropServices.ComVisibleAttribute(false)
     ]
     public interface _DFK542PETEvents_Event {
