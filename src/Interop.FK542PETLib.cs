@@ -27,7 +27,6 @@ namespace FK542PETLib {
         private System.Runtime.InteropServices.UCOMIConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint tmp_point = null;
             // The Guid(byte[]) constructor requires exactly 16 bytes. It reads the first three
             // fields (4, 2 and 2 bytes) little-endian, so this byte order differs from the GUID's
             // usual text form. Keep the bytes exactly as they are.
@@ -51,8 +50,7 @@ namespace FK542PETLib {
             // Asks the container for the connection point of the outgoing interface whose IID is
             // the GUID built above. If the object does not support that interface, the call
             // throws, so Init must succeed before any event sink is connected.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_point);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tmp_point));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out this.m_ConnectionPoint);
             // The sink list and the connection point are assigned only in Init. The constructor
             // does not call Init, so both stay null until Init has run.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -63,7 +61,7 @@ namespace FK542PETLib {
         /// InvalidCastException if the object does not implement UCOMIConnectionPointContainer.
         /// </summary>
         public _DFK542PETEvents_EventProvider(object container) {
-            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(container));
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)container;
         }
         
         /// <summary>
