@@ -1,5 +1,4 @@
 namespace FK542PETLib {
-    using System.Runtime.InteropServices;
     
     
     /// <summary>
