@@ -45,11 +45,11 @@ namespace FK542PETLib {
         /// </summary>
         public void Finalize() {
             try {
-                if ((this.m_ConnectionPoint == null)) {
+                if (this.m_ConnectionPoint == null) {
                     return;
                 }
-                for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i = (i + 1)) {
-                    this.m_ConnectionPoint.Unadvise(((_DFK542PETEvents_SinkHelper)(this.m_aEventSinkHelpers[i])).m_dwCookie);
+                for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++) {
+                    this.m_ConnectionPoint.Unadvise(((_DFK542PETEvents_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
                 }
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
             }
